@@ -27,13 +27,13 @@ namespace 画像サイズダウン
                 width = int.Parse(args[2]);
                 // Float division keeps the ratio fractional before the cast truncates toward zero;
                 // e.g. 1920x1080 with target 800 gives 800*1080/1920 = 450. Very thin images can
-                // truncate to 0, which Bitmap rejects.
-                height = (int)(width * (float)srcImg.Height / srcImg.Width);
+                // truncate to 0, so each computed side is kept at least 1.
+                height = Math.Max(1, (int)(width * (float)srcImg.Height / srcImg.Width));
             }
             else
             {
                 height = int.Parse(args[2]);
-                width = (int)(height * (float)srcImg.Width / srcImg.Height);
+                width = Math.Max(1, (int)(height * (float)srcImg.Width / srcImg.Height));
             }
             Console.WriteLine(width + "x" + height);
 
