@@ -13,6 +13,8 @@ mono $exe tall.png $out/t.png 8 > /dev/null
 check portrait-png "PNG image data, 4 x 8" "$(file -b $out/t.png | cut -d, -f1,2)"
 mono $exe wide.png $out/n.png 2 > /dev/null
 check thin-png "PNG image data, 2 x 1" "$(file -b $out/n.png | cut -d, -f1,2)"
+mono $exe tall.png $out/u.png 1 > /dev/null
+check thin-portrait-png "PNG image data, 1 x 1" "$(file -b $out/u.png | cut -d, -f1,2)"
 check missing-argument prm_error "$(mono $exe wide.png $out/m.png)"
 rm -rf $out
 echo "$passed passed, $failed failed"
